@@ -2,6 +2,7 @@ using UnityEngine.UI;
 using UnityEngine;
 
 public partial class BoardButtons : MonoBehaviour {
+    public GameObject First, Second, BoardText;
 
 	// Use this for initialization
 	void Start () {

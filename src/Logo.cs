@@ -1,6 +1,7 @@
 using UnityEngine;
 
 public partial class Logo : MonoBehaviour {
+    public GameObject LogoHolder, SoundBoard;
 
 	// Use this for initialization
 	void Start () {

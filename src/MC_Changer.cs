@@ -7,6 +7,8 @@ public partial class MC_Changer : MonoBehaviour {
 
 
     public int Ad_Numb;
+    public Sprite Gnoy, Oxxy;
+    public GameObject Gnoy_But, Oxxxy_But;
     public Color MouseDownColor = new Color(1, 0, 0, 1);
     public Color MouseUpColor = new Color(1, 1, 1, 1);
 	// Use this for initialization

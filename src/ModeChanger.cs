@@ -2,6 +2,8 @@ using UnityEngine.UI;
 using UnityEngine;
 
 public partial class ModeChanger : MonoBehaviour {
+    public GameObject Hand;
+    public Sprite Tap, Hold;
 
 	// Use this for initialization
 	void Start () {

@@ -3,6 +3,9 @@ using UnityEngine;
 
 public partial class Msc_Cntrl : MonoBehaviour {
     public int song_quant = 4;
+    public int song_numb;
+    int oldnumb;
+    public GameObject FloTheProducer_GhostTrain, Zdot, NonPixion, ImaShiine, MusicText;
 
 	// Use this for initialization
 	void Start () {

@@ -2,6 +2,7 @@ using UnityEngine.UI;
 using UnityEngine;
 
 public partial class Music_Changer : MonoBehaviour {
+    public GameObject Msc_Cntrlr;
 
     public Color MouseDownColor = new Color(1,0,0,1);
     public Color MouseUpColor = new Color(1, 1, 1,1);

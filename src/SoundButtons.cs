@@ -2,6 +2,8 @@ using UnityEngine.UI;
 using UnityEngine;
 
 public partial class SoundButtons : MonoBehaviour {
+    int ManualMode;
+    public GameObject TextforBut;
 
 	// Use this for initialization
 	void Start () {
